@@ -1,0 +1,7 @@
+namespace I0RLinkSoft
+{
+    public class MARK
+    {
+        public const string OL = "OL";
+    }
+}

@@ -1,0 +1,135 @@
+namespace I0RLinkSoft
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public class ProgressForm : Form
+    {
+        public bool BIsSuspended;
+        private IContainer components;
+        private MainForm mainForm;
+        private string text;
+        private Button suspendButton;
+        private Label label;
+        private ProgressBar progressBar;
+
+        public ProgressForm(string str, MainForm frm)
+        {
+            this.mainForm = frm;
+            this.text = str;
+            this.InitializeComponent();
+            IntPtr ptr = DllApi.GetSystemMenu(base.Handle, 0);
+            DllApi.RemoveMenu(ptr, 0xf060, 0);
+        }
+        private void ProgressForm_Load(object sender, EventArgs e)
+        {
+            this.Location = new Point(this.mainForm.Location.X + ((this.mainForm.Width - base.Width) / 2), this.mainForm.Location.Y + ((this.mainForm.Height - base.Height) / 2));
+            this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Text = "経過表示";
+            this.setText(this.text);
+        }
+        private void suspendButton_Click(object sender, EventArgs e)
+        {
+            this.BIsSuspended = true;
+        }
+
+        public void changeValue(int value)
+        {
+            this.progressBar.Value = value;
+            this.progressBar.Update();
+        }
+
+        public void create2ndText(string text)
+        {
+            Label label = new Label();
+            label.AutoSize = true;
+            label.Text = text;
+            base.Controls.Add(label);
+            label.Location = new Point(this.label.Location.X, this.label.Location.Y);
+            base.Height += label.Height + 6;
+            this.label.Location = new Point(this.label.Location.X, (this.label.Location.Y + this.label.Size.Height) + 6);
+            base.Width = label.Size.Width + 40;
+            label.Location = new Point(20, label.Location.Y);
+            this.label.Location = new Point((base.Width - this.label.Width) / 2, this.label.Location.Y);
+            this.progressBar.Width = base.Width - 40;
+            int x = (base.ClientSize.Width - this.progressBar.Width) / 2;
+            this.progressBar.Location = new Point(x, this.progressBar.Location.Y + (label.Height + 6));
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            ComponentResourceManager manager = new ComponentResourceManager(typeof(ProgressForm));
+            this.label = new Label();
+            this.progressBar = new ProgressBar();
+            base.SuspendLayout();
+            this.label.AutoSize = true;
+            this.label.Location = new Point(0x18, 0x13);
+            this.label.Name = "label";
+            this.label.Size = new Size(0, 12);
+            this.label.TabIndex = 3;
+            this.progressBar.Location = new Point(0x1a, 0x31);
+            this.progressBar.Name = "progressBar";
+            this.progressBar.Size = new Size(0xc7, 0x13);
+            this.progressBar.TabIndex = 2;
+            base.AutoScaleDimensions = new SizeF(6f, 12f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.ClientSize = new Size(0xf9, 0x57);
+            base.Controls.Add(this.label);
+            base.Controls.Add(this.progressBar);
+            base.Icon = (Icon) manager.GetObject("$this.Icon");
+            base.Name = "ProgressForm";
+            this.Text = "ProgressForm";
+            base.Load += new EventHandler(this.ProgressForm_Load);
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+        public int ProgressMaxValue
+        {
+            get
+            {
+                return this.progressBar.Maximum;
+            }
+        }
+
+        public void setSuspendButton(string text)
+        {
+            this.suspendButton = new Button();
+            this.suspendButton.Size = new Size(0x4b, 0x17);
+            this.suspendButton.Location = new Point((base.Width - this.suspendButton.Width) / 2, base.Height - 40);
+            this.suspendButton.Text = text;
+            this.suspendButton.Click += new EventHandler(this.suspendButton_Click);
+            base.Size = new Size(base.Width, base.Height + this.suspendButton.Height);
+            base.Controls.Add(this.suspendButton);
+            base.Refresh();
+        }
+
+        public void setText(string text)
+        {
+            int width = this.label.Width;
+            this.label.Text = text;
+            if ((this.label.Width + 20) > base.Width)
+            {
+                base.Width = this.label.Width + 20;
+            }
+            if (width != this.label.Width)
+            {
+                this.label.Location = new Point((base.Width - this.label.Width) / 2, this.label.Location.Y);
+            }
+            base.Refresh();
+        }
+    }
+
+}
