@@ -1,0 +1,81 @@
+namespace I0RLinkSoft
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public class versionForm : Form
+    {
+        private IContainer components;
+        private MainForm mainForm;
+        private Button buttonOk;
+        private Label labelName;
+        private Label labelVersion;
+
+        public versionForm(MainForm frm)
+        {
+            this.mainForm = frm;
+            this.InitializeComponent();
+        }
+
+        private void buttonOk_Click(object sender, EventArgs e)
+        {
+            this.Close();
+            base.Dispose();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void versionForm_Load(object sender, EventArgs e)
+        {
+            this.Location = new Point(this.mainForm.Location.X + ((this.mainForm.Width - base.Width) / 2), this.mainForm.Location.Y + ((this.mainForm.Height - base.Height) / 2));
+            this.labelName.Text = APP.NAME;
+            this.labelVersion.Text = "バージョン " + APP.VERSION;
+        }
+
+        private void InitializeComponent()
+        {
+            this.buttonOk = new Button();
+            this.labelName = new Label();
+            this.labelVersion = new Label();
+            base.SuspendLayout();
+            this.buttonOk.Location = new Point(0x5a, 0x4b);
+            this.buttonOk.Name = "buttonOk";
+            this.buttonOk.Size = new Size(0x4b, 0x17);
+            this.buttonOk.TabIndex = 0;
+            this.buttonOk.Text = "OK";
+            this.buttonOk.UseVisualStyleBackColor = true;
+            this.buttonOk.Click += new EventHandler(this.buttonOk_Click);
+            this.labelName.AutoSize = true;
+            this.labelName.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.labelName.Location = new Point(0x19, 0x13);
+            this.labelName.Name = "labelName";
+            this.labelName.Size = new Size(0x3c, 0x10);
+            this.labelName.TabIndex = 1;
+            this.labelVersion.AutoSize = true;
+            this.labelVersion.Location = new Point(0x19, 0x2c);
+            this.labelVersion.Name = "labelVersion";
+            this.labelVersion.Size = new Size(0x4b, 12);
+            this.labelVersion.TabIndex = 2;
+            base.AutoScaleDimensions = new SizeF(6f, 12f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.ClientSize = new Size(0xff, 0x6e);
+            base.Controls.Add(this.labelVersion);
+            base.Controls.Add(this.labelName);
+            base.Controls.Add(this.buttonOk);
+            base.Name = "versionForm";
+            this.Text = "バージョン情報";
+            base.Load += new EventHandler(this.versionForm_Load);
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+    }
+}
