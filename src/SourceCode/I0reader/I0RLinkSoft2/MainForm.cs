@@ -1238,6 +1238,7 @@ namespace I0RLinkSoft
                     );
 
                 SettingData.Instance.BIsNotFirstStart = true;
+                bIsFirstStart = false;
                 SettingData.SaveToXmlFile();             //ファイル名をもとに、シリアライズデータを保存する
             }
             switch (SettingData.Instance.maxDataCount)
