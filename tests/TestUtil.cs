@@ -80,14 +80,9 @@ namespace I0RLinkSoft.Tests
                 }
                 last = top;
                 captions.Add(top.Text);
-                if (queue.Count > 0)
-                {
-                    queue.Dequeue()(top);
-                }
-                else
-                {
-                    top.DialogResult = DialogResult.Cancel;
-                }
+                Action<Form> answer = (queue.Count > 0) ? queue.Dequeue() : Press(DialogResult.Cancel);
+                // Answered after the tick, so that a window the answer opens gets its own tick.
+                top.BeginInvoke(new Action(() => answer(top)));
             };
             timer.Start();
             try
