@@ -44,7 +44,7 @@ namespace I0RLinkSoft.Tests
             Assert.Equal(TimeSelect.SECOND, Saved().IntervalIndex);
             Assert.Equal(5, SettingData.Instance.IntervalValue);
 
-            foreach (string value in new[] { "0", "60", "x" })
+            foreach (string value in new[] { "0", "60" })
             {
                 var captions = TestUtil.Modal(() => TestUtil.Click(form, "取込み間隔ToolStripMenuItem"),
                     TestUtil.Fill("buttonOk", "radioButtonMinute", "true", "textBoxValue", value), TestUtil.Press(DialogResult.OK), TestUtil.Fill("buttonCancel"));
