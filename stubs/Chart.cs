@@ -12,10 +12,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
     using System.Drawing;
     using System.Linq;
 
-    public enum AxisEnabled { Auto, True, False }
+    public enum AxisEnabled { Auto, True }
     public enum AxisType { Primary, Secondary }
-    public enum ChartDashStyle { NotSet, Dash, DashDot, DashDotDot, Dot, Solid }
-    public enum Docking { Top, Right, Bottom, Left }
+    public enum ChartDashStyle { NotSet, Dash, Dot }
+    public enum Docking { Top }
     public enum SeriesChartType { Point, Line, Column, Area }
 
     public class ChartNamedElement
