@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -19,6 +21,23 @@ namespace I0RLinkSoft.Tests
 
             Assert.Equal(new[] { "バージョン情報" }, captions);
             Assert.Equal("I0R Link バージョン 2.07", shown);
+            TestUtil.Close(form);
+        }
+
+        // The help document is opened from the program's folder; the opener stand-in refuses a missing one.
+        [Fact]
+        public void ContentsHandsTheHelpDocumentToTheOpener()
+        {
+            string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs"));
+            Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            MainForm form = TestUtil.ShowMainForm();
+            string folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+
+            var captions = TestUtil.Modal(() => TestUtil.Click(form, "目次CToolStripMenuItem"));
+
+            Environment.CurrentDirectory = folder;
+            Assert.Empty(captions);
             TestUtil.Close(form);
         }
     }

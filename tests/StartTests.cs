@@ -45,7 +45,7 @@ namespace I0RLinkSoft.Tests
                 "2026/12/11 (金) 10:00:01.1,mA･A,LPF:OFF,25.0,mA,0.0,mA,100.0,V",
             }, System.Text.Encoding.GetEncoding("Shift_JIS"));
 
-            System.Console.WriteLine(string.Join("/", TestUtil.Modal(() => TestUtil.Click(form, "openToolStripMenuItem"), TestUtil.ChooseFile(log))));
+            Assert.Equal(new[] { "Open" }, TestUtil.Modal(() => TestUtil.Click(form, "openToolStripMenuItem"), TestUtil.ChooseFile(log)));
 
             Assert.Equal(3, TestUtil.Get<RichTextBox>(form, "richTextBox").Lines.Count(line => line.Length > 0));
             Chart chart = TestUtil.Get<Chart>(form, "chart");
