@@ -12,8 +12,8 @@ namespace I0RLinkSoft
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             MainForm form = new MainForm();
-            // Mono stacks the splitter above the controls that the Designer puts over it, and an empty label until it
-            // gets a size: re-apply their own order then (the menu, last, is not raised: that selects its first item).
+            // Mono stacks the splitter above the controls that the Designer puts over it, and keeps a label that starts
+            // empty there until it gets a size: re-apply their order then (not raising the last, the menu: that selects it).
             EventHandler restack = delegate
             {
                 foreach (Control control in form.Controls.Cast<Control>().Reverse().Skip(1))
