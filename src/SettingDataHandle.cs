@@ -215,6 +215,7 @@ namespace I0RLinkSoft
                 //Create the default setting data 
                 FileStream fs = System.IO.File.Create(sPath);
                 fs.Close();
+                SettingData.Instance.setDefault();
                 SettingData.Instance.ComName = null;
                 SettingData.SaveToXmlFile(); 
                 bDefaultMade = true;
@@ -225,9 +226,16 @@ namespace I0RLinkSoft
             }
 
             FileStream fstream = new System.IO.FileStream(sPath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            XmlSerializer serializer = new XmlSerializer(typeof(SettingData));
-            Object obj = serializer.Deserialize(fstream);
-            fstream.Close();
+            Object obj;
+            try
+            {
+                XmlSerializer serializer = new XmlSerializer(typeof(SettingData));
+                obj = serializer.Deserialize(fstream);
+            }
+            finally
+            {
+                fstream.Close();
+            }
             Instance = (SettingData)obj;
 
             return bDefaultMade;

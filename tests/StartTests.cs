@@ -14,13 +14,14 @@ namespace I0RLinkSoft.Tests
             string folder = TestUtil.UseEmptyFolder();
             MainForm form = new MainForm();
             string settings = File.ReadAllText(Path.Combine(folder, "I0RLink.config"));
-            Assert.Contains("<IorType>0</IorType>", settings);
+            Assert.Contains("<IorType>1</IorType>", settings);
+            Assert.Contains("<IntervalValue>1</IntervalValue>", settings);
             Assert.Contains("<BIsNotFirstStart>false</BIsNotFirstStart>", settings);
             Assert.DoesNotContain("<ComName>", settings);
 
             Assert.Equal(new[] { "機種の確認" }, TestUtil.Modal(form.Show, TestUtil.Press(DialogResult.OK)));
-            Assert.Equal("I0R通信ソフトウェア（I0R-100用）", form.Text);
-            Assert.Empty(TestUtil.Modal(() => TestUtil.Click(form, "I0R500ToolStripMenuItem")));
+            Assert.Equal("I0R通信ソフトウェア（I0R-500用）", form.Text);
+            Assert.Empty(TestUtil.Modal(() => TestUtil.Click(form, "I0R100ToolStripMenuItem")));
             TestUtil.Close(form);
 
             SettingData.Instance.ComName = "COM3";
