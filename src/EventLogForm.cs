@@ -73,6 +73,7 @@ namespace I0RLinkSoft
                         SettingData.Instance.IorLimitValid = this.checkBoxIor.Checked;
                         SettingData.Instance.AmALimit = amaValue;
                         SettingData.Instance.AmALimitValid = this.checkBoxAmA.Checked;
+                        SettingData.Instance.bIsmAUnit = (this.comboBoxAmA.SelectedIndex == 0);
                         SettingData.SaveToXmlFile();
                         this.Close();
                         base.Dispose();
@@ -129,12 +130,10 @@ namespace I0RLinkSoft
         {
             if (this.comboBoxAmA.SelectedIndex == 0)
             {
-                SettingData.Instance.bIsmAUnit = true;
                 this.mAAlabel.Text = "(0～999.99)";
             }
             else
             {
-                SettingData.Instance.bIsmAUnit = false;
                 this.mAAlabel.Text = "(0～500)";
             }
         }

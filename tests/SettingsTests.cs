@@ -81,6 +81,10 @@ namespace I0RLinkSoft.Tests
                 Assert.Equal(new[] { "イベント記録", "入力エラー", "イベント記録" }, captions);
             }
             Assert.Equal(new[] { 10, 20.5, 30 }, new[] { Saved().IoLimit, SettingData.Instance.IorLimit, SettingData.Instance.AmALimit });
+
+            TestUtil.Modal(() => TestUtil.Click(form, "イベント記録ToolStripMenuItem"), TestUtil.Fill("buttonCancel", "comboBoxAmA", "mA"));
+            Assert.False(SettingData.Instance.bIsmAUnit);
+            Assert.Equal("30 A", TestUtil.Text(form, "labelAmAValue"));
             TestUtil.Close(form);
         }
 
