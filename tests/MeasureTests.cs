@@ -52,22 +52,21 @@ namespace I0RLinkSoft.Tests
             meter = new FileStream(SettingData.Instance.ComName, FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
         }
 
-        // The meter sends one frame; returns when the program has shown it.
-        void Send(string frame)
+        // The meter sends frames in one write; returns when the program has shown the first.
+        void Send(params string[] frames)
         {
             Label io = TestUtil.Get<Label>(form, "IoValue");
             io.Text = "";
-            byte[] bytes = Encoding.ASCII.GetBytes(frame + "\r\n");
+            byte[] bytes = Encoding.ASCII.GetBytes(string.Concat(frames.Select(frame => frame + "\r\n")));
             meter.Write(bytes, 0, bytes.Length);
             meter.Flush();
-            Assert.True(TestUtil.Pump(() => io.Text != ""), "frame not shown: " + frame);
+            Assert.True(TestUtil.Pump(() => io.Text != ""), "frame not shown: " + frames[0]);
         }
 
         // A frame handed on as the port's handler hands it on, without the port.
         void Receive(string frame)
         {
-            (frame + "\r\n").ToCharArray().CopyTo(TestUtil.Get<char[]>(form, "rcvData"), 0);
-            TestUtil.Call(form, "AddRecievedData", null, null);
+            TestUtil.Call(form, "AddRecievedData", frame + "\r\n", null);
         }
 
         string[] Records()
@@ -111,6 +110,11 @@ namespace I0RLinkSoft.Tests
             Assert.Equal("12.34 mA", TestUtil.Text(form, "labelI0Max"));
             Assert.Equal("5.67 mA", TestUtil.Text(form, "labelI0RMax"));
             Assert.NotEmpty(TestUtil.Text(form, "startTimeLabel"));
+
+            Send(ThreePhaseOver, IoInA);
+            Assert.True(TestUtil.Pump(() => Records().Length == 3));
+            Assert.Contains(",3P,", Records()[1]);
+            Assert.Contains(",mA･A,", Records()[2]);
         }
 
         [Fact]
@@ -218,16 +222,11 @@ namespace I0RLinkSoft.Tests
             Show(data => data.maxDataCount = 1000);
 
             // Mono's RichTextBox cuts its first lines only once, so the text is bounded once here.
-            for (int i = 0; i < 510; i++)
+            for (int i = 0; i < 1010; i++)
             {
                 Receive(OnePhaseLpf);
             }
             Assert.InRange(TestUtil.Get<RichTextBox>(form, "richTextBox").Lines.Length, 900, 1000);
-
-            for (int i = 0; i < 600; i++)
-            {
-                Receive(OnePhaseLpf);
-            }
             Assert.Equal(1000, Points("Io (mA/A)").Length);
             Assert.Equal(1000, Points("Ior (mA)").Length);
             Assert.Equal(1000, Points("ACV (V)").Length);

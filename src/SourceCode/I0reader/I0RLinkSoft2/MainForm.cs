@@ -380,10 +380,9 @@ namespace I0RLinkSoft
                             if (index == 18)
                             {
                                 AddRecievedDataDelegate d = new AddRecievedDataDelegate(AddRecievedData);
-                                richTextBox.BeginInvoke(d, new Object[] { tempData, buf });
+                                richTextBox.BeginInvoke(d, new Object[] { new String(rcvData, 0, index), buf });
                             }
                             index = 0;
-                            break;
 
                         }
 
@@ -414,7 +413,7 @@ namespace I0RLinkSoft
             {
                 if (bIsNextGettingTime())
                 {
-                    setI0Rdata(index, rcvData);
+                    setI0Rdata(data.Length, data.ToCharArray());
                 }
             }
             catch (Exception ex)
@@ -440,7 +439,7 @@ namespace I0RLinkSoft
             switch (SettingData.Instance.IntervalIndex)
             {
                 case 1:
-                    if (SettingData.Instance.IntervalValue <= timeSpan.Seconds)
+                    if (SettingData.Instance.IntervalValue <= timeSpan.TotalSeconds)
                     {
                         //時間チェックを正確化
                         saveTime = now;
@@ -448,7 +447,7 @@ namespace I0RLinkSoft
                     }
                     break;
                 case 2:
-                    if (SettingData.Instance.IntervalValue <= timeSpan.Minutes)
+                    if (SettingData.Instance.IntervalValue <= timeSpan.TotalMinutes)
                     {
                         saveTime = now;
                         bRetIsNextTime = true;
@@ -850,7 +849,7 @@ namespace I0RLinkSoft
                     richTextBox.Select(0, nonBlockIndex);
                     richTextBox.SelectedText = string.Empty;
                 }
-                    this.richTextBox.AppendText(System.Environment.NewLine +time);
+                    this.richTextBox.AppendText(time);
                     tempData += time;
                 if((rcvCount++) >= 50)
                 {
