@@ -32,7 +32,7 @@ namespace I0RLinkSoft
                 int length = strArray.Length;
                 destFileName = null;
                 extension = null;
-                if (length == 0)
+                if (length == 1)
                 {
                     destFileName = fileName;
                 }
@@ -50,15 +50,15 @@ namespace I0RLinkSoft
                 }
                 for (index = 0; index <= this.fileNum; index++)
                 {
-                    if (length == 0)
+                    if (length == 1)
                     {
                         path = fileName + (index + 1);
-                        File.Copy(this.getFileName(index), path);
+                        File.Copy(this.getFileName(index), path, true);
                     }
                     else
                     {
                         path = destFileName + (index + 1) + "." + extension;
-                        File.Copy(this.getFileName(index), path);
+                        File.Copy(this.getFileName(index), path, true);
                     }
                 }
             }

@@ -8,6 +8,7 @@ namespace I0RLinkSoft
         AutoResetEvent autoEventSaveFile;
 
         string rcvData;
+        readonly object rcvDataLock = new object();
 
         public TempFileThread(TempFile tempFiler, AutoResetEvent autoEvent)
         {
@@ -19,7 +20,10 @@ namespace I0RLinkSoft
         {
             set
             {
-                rcvData = value;
+                lock (rcvDataLock)
+                {
+                    rcvData += value;
+                }
             }
         }
 
@@ -35,8 +39,13 @@ namespace I0RLinkSoft
             while (true)
             {
                 autoEventSaveFile.WaitOne();
-                filer.write(rcvData);
-                rcvData = null;
+                string data;
+                lock (rcvDataLock)
+                {
+                    data = rcvData;
+                    rcvData = null;
+                }
+                filer.write(data);
             }
         }
     }

@@ -255,6 +255,9 @@ namespace I0RLinkSoft.Tests
             Start();
             Send(OnePhaseLpf);
             Send(ThreePhaseOver);
+            // Records handed to the writer and not yet written when the next ones come.
+            object fileThread = TestUtil.Get<object>(form, "fileThread");
+            fileThread.GetType().GetProperty("RcvData").SetValue(fileThread, "earlier\r\n");
 
             TestUtil.Click(form, "終了EToolStripMenuItem");
 
@@ -262,7 +265,8 @@ namespace I0RLinkSoft.Tests
             Assert.True(Enabled("toolStripButtonStart"));
             Assert.True(Enabled("toolStripButtonSave"));
             Assert.False(Enabled("toolStripButtonStop"));
-            Assert.True(TestUtil.Pump(() => TempRecords().Split('\n').Length == 3));
+            Assert.True(TestUtil.Pump(() => TempRecords().Split('\n').Length == 4));
+            Assert.StartsWith("earlier\r\n", TempRecords());
             Assert.Contains(",3P,LPF:OFF,1.5,mA,999.99,mA,230.0,V", TempRecords());
         }
 
@@ -305,6 +309,7 @@ namespace I0RLinkSoft.Tests
             object tempFiler = TestUtil.Get<object>(form, "tempFiler");
             TestUtil.Call(tempFiler, "write", string.Concat(Enumerable.Repeat("x\r\n", 64999)));
             string split = Path.GetFullPath("split.csv");
+            TestUtil.Modal(() => TestUtil.Click(form, "保存ToolStripMenuItem"), TestUtil.ChooseFile(split));
             TestUtil.Modal(() => TestUtil.Click(form, "保存ToolStripMenuItem"), TestUtil.ChooseFile(split));
             Assert.Equal(2, File.ReadAllLines("split1.csv").Length);
             Assert.StartsWith("x\r\n", File.ReadAllText("split2.csv"));
