@@ -48,7 +48,7 @@ namespace I0RLinkSoft
         {
             double ioValue;
             double iorValue;
-            if (SettingData.Instance.IorType == 1)
+            if (SettingData.Instance.IorType == TYPE.I0R500)
             {
                 double amaValue;
                 if (((double.TryParse(this.textBoxIo.Text, out ioValue) && double.TryParse(this.textBoxIor.Text, out iorValue)) && double.TryParse(this.textBoxAmA.Text, out amaValue)))
@@ -156,7 +156,7 @@ namespace I0RLinkSoft
             this.textBoxIor.Enabled = this.checkBoxIor.Checked;
             this.textBoxIo.Text = SettingData.Instance.IoLimit.ToString("0.##");
             this.textBoxIor.Text = SettingData.Instance.IorLimit.ToString("0.##");
-            if (SettingData.Instance.IorType == 0)
+            if (SettingData.Instance.IorType == TYPE.I0R100)
             {
                 this.label12.Visible = false;
                 this.checkBoxAmA.Visible = false;

@@ -19,7 +19,7 @@ namespace I0RLinkSoft
         [DllImport("USER32.DLL")]
         public static extern UInt32 RemoveMenu(IntPtr hMenu, UInt32 nPosition, UInt32 wFlags);
 
-        char[] rcvData = new char[256];
+        char[] rcvData = new char[Define.MAX_SIZE];
         string comportName;
         int index;
         string tempData;
@@ -71,7 +71,7 @@ namespace I0RLinkSoft
             comportName = SettingData.Instance.ComName;
             if (SettingData.Instance.maxDataCount == 0)
             {
-                SettingData.Instance.maxDataCount = 5000;
+                SettingData.Instance.maxDataCount = TextDef.MAX_LINE_DEFAULT;
             }
 
             MaxCount = SettingData.Instance.maxDataCount;
@@ -341,12 +341,12 @@ namespace I0RLinkSoft
             switch (d)
             {
                 //ウインドウの[×]ボタンを直接クリックの時
-                case 0x112: //  WM_SYSCOMMAND
+                case WINDOWS_DEF.WM_SYSCOMMAND:
                     {
                         System.IntPtr wParam = m.WParam;
 
-                        int nParam = wParam.ToInt32() & 0xFFF0;
-                        if (nParam == 0xF060)   //  SC_CLOSE
+                        int nParam = wParam.ToInt32() & WINDOWS_DEF.SC_MASK;
+                        if (nParam == WINDOWS_DEF.SC_CLOSE)
                         {
                             endApplication();
                             return;
@@ -377,7 +377,7 @@ namespace I0RLinkSoft
                     {
                         if (rcvData[index - 2] == '\r' && rcvData[index - 1] == '\n')
                         {
-                            if (index == 18)
+                            if (index == Define.DATA_LEN)
                             {
                                 AddRecievedDataDelegate d = new AddRecievedDataDelegate(AddRecievedData);
                                 richTextBox.BeginInvoke(d, new Object[] { new String(rcvData, 0, index), buf });
@@ -426,7 +426,7 @@ namespace I0RLinkSoft
         private bool bIsNextGettingTime()
         {
             DateTime now = System.DateTime.Now;
-            if ((SettingData.Instance.IntervalIndex == DEF.IO) || (bIsFirstValue == true))
+            if ((SettingData.Instance.IntervalIndex == TimeSelect.FAST) || (bIsFirstValue == true))
             {
                 bIsFirstValue = false;
                 saveTime = now;
@@ -438,7 +438,7 @@ namespace I0RLinkSoft
 
             switch (SettingData.Instance.IntervalIndex)
             {
-                case 1:
+                case TimeSelect.SECOND:
                     if (SettingData.Instance.IntervalValue <= timeSpan.TotalSeconds)
                     {
                         //時間チェックを正確化
@@ -446,7 +446,7 @@ namespace I0RLinkSoft
                         bRetIsNextTime = true;
                     }
                     break;
-                case 2:
+                case TimeSelect.MINUTE:
                     if (SettingData.Instance.IntervalValue <= timeSpan.TotalMinutes)
                     {
                         saveTime = now;
@@ -460,7 +460,7 @@ namespace I0RLinkSoft
         private void getNowTime(out string str)
         {
             DateTime now = System.DateTime.Now;
-            if (SettingData.Instance.IntervalIndex == DEF.IO)
+            if (SettingData.Instance.IntervalIndex == TimeSelect.FAST)
             {
                 str = now.ToString(@"yyyy/MM/dd (ddd) HH:mm:ss.f");
             }
@@ -474,7 +474,7 @@ namespace I0RLinkSoft
         {
             DateTime now = System.DateTime.Now;
             string str;
-            if (SettingData.Instance.IntervalIndex == DEF.IO)
+            if (SettingData.Instance.IntervalIndex == TimeSelect.FAST)
             {
                 str = now.ToString(@"HH:mm:ss.f");
             }
@@ -515,8 +515,8 @@ namespace I0RLinkSoft
             }
             switch (selectFunction)
             {
-                case 1:
-                    if (SettingData.Instance.IorType == 0)
+                case FuncDef.Io:
+                    if (SettingData.Instance.IorType == TYPE.I0R100)
                     {
                         this.functionLabel.Text = "Io";
                         selectFunctionUnit = "Io";
@@ -537,7 +537,7 @@ namespace I0RLinkSoft
                         }
                     }
                     break;
-                case 2:
+                case FuncDef.Ior1:
                     this.functionLabel.Text = "単相(1P)";
                     selectFunctionUnit = "1P";
                     if (labelI0MaxTitle.Text != "Io")
@@ -546,7 +546,7 @@ namespace I0RLinkSoft
                         labelI0.Text = "Io";
                     }
                     break;
-                case 3:
+                case FuncDef.Ior3:
                     this.functionLabel.Text = "三相(3P)";
                     selectFunctionUnit = "3P";
                     if (labelI0MaxTitle.Text != "Io")
@@ -569,13 +569,13 @@ namespace I0RLinkSoft
             }
             //Iorエラー
             bool isIorER = false;
-            if ((data[0] & 0x01) == 1 && selectFunction != 1)
+            if ((data[0] & 0x01) == 1 && selectFunction != FuncDef.Io)
             {   //Iorエラー時
                 pictureBoxIorEr.Visible = true;
                 labelIorEr.Visible = true;
                 isIorER = true;
                 //エラー時Ioが100mA以上の場合、エラー時の表示単位はAで権表示
-                if ((data[0] >> 2 & 0x01) == 1 && SettingData.Instance.IorType == 1)
+                if ((data[0] >> 2 & 0x01) == 1 && SettingData.Instance.IorType == TYPE.I0R500)
                 {
                     data[0] &= (char)(0xff - 0x04);
                 }
@@ -624,7 +624,7 @@ namespace I0RLinkSoft
 
             if ((data[0] >> 2 & 0x01) == 1)                            //Ioのレンジ表示（0:mA　1:A）
             {
-                if (SettingData.Instance.IorType == 0)  //I0R-100の場合、A表示は過負荷表示にする（0:mA　1:A）
+                if (SettingData.Instance.IorType == TYPE.I0R100)  //I0R-100の場合、A表示は過負荷表示にする（0:mA　1:A）
                 {
                     bIsIoOverLoad = true;
                 }
@@ -633,7 +633,7 @@ namespace I0RLinkSoft
                     isIoHigh = true;
                 }
             }
-            else if (SettingData.Instance.IorType == 0)
+            else if (SettingData.Instance.IorType == TYPE.I0R100)
             {
                 bIsIoOverLoad = false;
             }
@@ -645,10 +645,10 @@ namespace I0RLinkSoft
             IoValue.Text = tempIoValue + " " + unit;
 
             //Io値100mA以上はA表示
-            if (SettingData.Instance.IorType == 1)
+            if (SettingData.Instance.IorType == TYPE.I0R500)
             {
                 bIsIoOverLoad = false;
-                if (selectFunction == 2 || selectFunction == 3)
+                if (selectFunction == FuncDef.Ior1 || selectFunction == FuncDef.Ior3)
                 {
                     if(tempIo >= 999.99)
                     {
@@ -657,7 +657,7 @@ namespace I0RLinkSoft
                 }
                 else
                 {
-                    if (tempIo >= 500)
+                    if (tempIo >= OL_VALUE.I0R500_Io)
                     {
                         if (isIoHigh == true)
                         {
@@ -704,10 +704,10 @@ namespace I0RLinkSoft
 
 // ｲﾝﾊﾞｰﾀ再生ﾓｰﾄﾞ以外はIorを表示する            
             string tempIorValue = String.Concat(tempIor.ToString("##0.0#"));
-            if ((isIorER == false) && (selectFunction != 1))
+            if ((isIorER == false) && (selectFunction != FuncDef.Io))
             {
                 IgrValue.Text = tempIorValue + " mA";
-                if (tempIor >= 999.99)
+                if (tempIor >= OL_VALUE.Ior)
                 {
                     IgrValue.Text += " OL";
                     bIsIorOverLoad = true;
@@ -789,7 +789,7 @@ namespace I0RLinkSoft
             bool recordFlag;
             recordFlag = true;
 
-            if (SettingData.Instance.IorType == 0)
+            if (SettingData.Instance.IorType == TYPE.I0R100)
             {
                 if (SettingData.Instance.IoLimitValid == true)
                 {
@@ -837,11 +837,11 @@ namespace I0RLinkSoft
             }
             if (recordFlag && recordRLimitFlag)
             {
-                drawGraph(tempVoltage, 2, getNowTime());
+                drawGraph(tempVoltage, DEF.V, getNowTime());
                 if (selectFunctionUnit == "mA･A" && unit == "A")
                     tempIo *= 1000;
-                drawGraph(tempIo, 0, null);
-                drawGraph(tempIor, 1, null);
+                drawGraph(tempIo, DEF.IO, null);
+                drawGraph(tempIor, DEF.IOR, null);
 
                 if (richTextBox.Lines.Length > MaxCount)
                 {
@@ -851,7 +851,7 @@ namespace I0RLinkSoft
                 }
                     this.richTextBox.AppendText(time);
                     tempData += time;
-                if((rcvCount++) >= 50)
+                if((rcvCount++) >= FileDef.RCV_COUNT_MAX)
                 {
                     this.doEventSaveFile();
                 }
@@ -1150,7 +1150,7 @@ namespace I0RLinkSoft
 
         public void dispAmADisp()
         {
-            if(SettingData.Instance.IorType == 1)
+            if(SettingData.Instance.IorType == TYPE.I0R500)
             {
                 labelAmAText.Text = "mA･Aトリガ値：";
                 if(SettingData.Instance.AmALimitValid)
@@ -1182,13 +1182,13 @@ namespace I0RLinkSoft
         {
             switch (SettingData.Instance.IntervalIndex)
             {
-                case DEF.IO:
+                case TimeSelect.FAST:
                     labelInterval.Text = "最速";
                     break;
-                case 1:
+                case TimeSelect.SECOND:
                     labelInterval.Text = SettingData.Instance.IntervalValue.ToString()+"秒";
                     break;
-                case 2:
+                case TimeSelect.MINUTE:
                     labelInterval.Text = SettingData.Instance.IntervalValue.ToString() + "分";
                     break;
             }
@@ -1213,7 +1213,7 @@ namespace I0RLinkSoft
             }
             dispAmADisp();
 
-            if (SettingData.Instance.IorType == 1)
+            if (SettingData.Instance.IorType == TYPE.I0R500)
             {
                 setI0R500GuiControl();
             }
@@ -1225,8 +1225,8 @@ namespace I0RLinkSoft
             {
                 string nowType;
                 string anothType;
-                nowType = (SettingData.Instance.IorType == 1 ? "I0R-500" : "I0R-100");
-                anothType = (SettingData.Instance.IorType == 1 ? "I0R-100" : "I0R-500");
+                nowType = (SettingData.Instance.IorType == TYPE.I0R500 ? "I0R-500" : "I0R-100");
+                anothType = (SettingData.Instance.IorType == TYPE.I0R500 ? "I0R-100" : "I0R-500");
 
                 System.Windows.Forms.MessageBox.Show(
                     "機種が" + nowType + " 用の設定になっています。\n" +
@@ -1242,17 +1242,17 @@ namespace I0RLinkSoft
             }
             switch (SettingData.Instance.maxDataCount)
             {
-                case 1000:
+                case TextDef.MAX_LINE_NUM1:
                     cnt1stToolStripMenuItem.Checked = true;
                     cnt2ndToolStripMenuItem.Checked = false;
                     cnt3rdToolStripMenuItem.Checked = false;
                     break;
-                case 5000:
+                case TextDef.MAX_LINE_NUM2:
                     cnt1stToolStripMenuItem.Checked = false;
                     cnt2ndToolStripMenuItem.Checked = true;
                     cnt3rdToolStripMenuItem.Checked = false;
                     break;
-                case 10000:
+                case TextDef.MAX_LINE_NUM3:
                     cnt1stToolStripMenuItem.Checked = false;
                     cnt2ndToolStripMenuItem.Checked = false;
                     cnt3rdToolStripMenuItem.Checked = true;
@@ -1304,7 +1304,7 @@ namespace I0RLinkSoft
         {
             if (!this.toolStripButtonStart.Enabled)     //接続中である場合
             {
-                if ((++timerCount) > 10)
+                if ((++timerCount) > Define.RESPONSE_TIMEOUT_TIMES)
                 {
                     reponseTimer.Stop();
                     stopMeasure();
@@ -1328,13 +1328,13 @@ namespace I0RLinkSoft
             bool bIsFinished = false;
             switch (kind)
             {
-                case 0:
+                case DEF.IO:
                     this.chart.Series["Io (mA/A)"].Points.AddY(value);
                     break;
-                case 1:
+                case DEF.IOR:
                     this.chart.Series["Ior (mA)"].Points.AddY(value);
                     break;
-                case 2:
+                case DEF.V:
                     this.chart.Series["ACV (V)"].Points.AddXY(timeStr, value);
                     break;
                 default:
@@ -1493,10 +1493,10 @@ namespace I0RLinkSoft
 
                                 int existPos = 0;
                                 int count = 0;
-                                if (65000 < row) 
+                                if (FileDef.MAX_LINE_NUM < row) 
                                 {
                                     //首切れ行数はrow - 表示可能行
-                                    for (int i = 0; i < (row - 65000); i++)
+                                    for (int i = 0; i < (row - FileDef.MAX_LINE_NUM); i++)
                                     {
                                         String tempDataString = sr2.ReadLine();
                                     }
@@ -1512,7 +1512,7 @@ namespace I0RLinkSoft
                                 string[] timeArray = new string[BLOCK_GRAPH_CNT];
                                 int VoltCount = 0;
 
-                                int totalCount = row > 65000 ? 65000 : row;
+                                int totalCount = row > FileDef.MAX_LINE_NUM ? FileDef.MAX_LINE_NUM : row;
                                 while (true)
                                 {
                                     String tempDataString = sr2.ReadLine();
@@ -1614,7 +1614,7 @@ namespace I0RLinkSoft
                                 {
                                     for (int i = 0; i < IoCount; i++ )
                                     {
-                                        drawGraph(IoArray[i], 0, null);
+                                        drawGraph(IoArray[i], DEF.IO, null);
                                         int val = ((existPos + i) * p.ProgressMaxValue) / totalCount;
                                         if (count != val && val <= p.ProgressMaxValue)
                                         {
@@ -1628,7 +1628,7 @@ namespace I0RLinkSoft
                                 {
                                     for (int i = 0; i < IorCount; i++)
                                     {
-                                        drawGraph(IorArray[i], 1, null);
+                                        drawGraph(IorArray[i], DEF.IOR, null);
                                         int val = ((existPos + i) * p.ProgressMaxValue) / totalCount;
                                         if (count != val && val <= p.ProgressMaxValue)
                                         {
@@ -1641,7 +1641,7 @@ namespace I0RLinkSoft
                                 {
                                     for (int i = 0; i < VoltCount; i++)
                                     {
-                                        drawGraph(VoltArray[i], 2, timeArray[i]);
+                                        drawGraph(VoltArray[i], DEF.V, timeArray[i]);
                                     }
                                 }
 
@@ -1670,9 +1670,9 @@ namespace I0RLinkSoft
         private void I0R500ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             setI0R500GuiControl();
-            if (SettingData.Instance.IorType != 1)
+            if (SettingData.Instance.IorType != TYPE.I0R500)
             {
-                SettingData.Instance.IorType = 1;
+                SettingData.Instance.IorType = TYPE.I0R500;
                 SettingData.SaveToXmlFile();
                 dispSettingInfo();
 
@@ -1682,9 +1682,9 @@ namespace I0RLinkSoft
         private void I0R100ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             setI0R100GuiControl();
-            if (SettingData.Instance.IorType != 0)
+            if (SettingData.Instance.IorType != TYPE.I0R100)
             {
-                SettingData.Instance.IorType = 0;
+                SettingData.Instance.IorType = TYPE.I0R100;
                 SettingData.SaveToXmlFile();
                 dispSettingInfo();
             }
@@ -1752,7 +1752,7 @@ namespace I0RLinkSoft
             cnt1stToolStripMenuItem.Checked = true;
             cnt2ndToolStripMenuItem.Checked = false;
             cnt3rdToolStripMenuItem.Checked = false;
-            SettingData.Instance.maxDataCount = 1000;
+            SettingData.Instance.maxDataCount = TextDef.MAX_LINE_NUM1;
             SettingData.SaveToXmlFile();
         }
 
@@ -1761,7 +1761,7 @@ namespace I0RLinkSoft
             cnt1stToolStripMenuItem.Checked = false;
             cnt2ndToolStripMenuItem.Checked = true;
             cnt3rdToolStripMenuItem.Checked = false;
-            SettingData.Instance.maxDataCount = 5000;
+            SettingData.Instance.maxDataCount = TextDef.MAX_LINE_NUM2;
             SettingData.SaveToXmlFile();
         }
 
@@ -1770,7 +1770,7 @@ namespace I0RLinkSoft
             cnt1stToolStripMenuItem.Checked = false;
             cnt2ndToolStripMenuItem.Checked = false;
             cnt3rdToolStripMenuItem.Checked = true;
-            SettingData.Instance.maxDataCount = 10000;
+            SettingData.Instance.maxDataCount = TextDef.MAX_LINE_NUM3;
             SettingData.SaveToXmlFile();
         }
 

@@ -21,7 +21,7 @@ namespace I0RLinkSoft
             this.text = str;
             this.InitializeComponent();
             IntPtr ptr = DllApi.GetSystemMenu(base.Handle, 0);
-            DllApi.RemoveMenu(ptr, 0xf060, 0);
+            DllApi.RemoveMenu(ptr, WINDOWS_DEF.SC_CLOSE, WINDOWS_DEF.MF_BYCOMMAND);
         }
         private void ProgressForm_Load(object sender, EventArgs e)
         {

@@ -263,7 +263,7 @@ namespace I0RLinkSoft
         // Setting data set Default setting
         public void setDefault()
         {
-            IntervalIndex = 0;
+            IntervalIndex = TimeSelect.FAST;
             IntervalValue = 1;
             ComName = null;
             IoLimit = 00;
@@ -272,9 +272,9 @@ namespace I0RLinkSoft
             IoLimitValid = false;
             IorLimitValid = false;
             AmALimitValid = false;
-            IorType = 1;
+            IorType = TYPE.I0R500;
             BIsNotFirstStart = false;
-            maxDataCount = 5000;
+            maxDataCount = TextDef.MAX_LINE_DEFAULT;
             bIsmAUnit = true;
         }
     }

@@ -137,7 +137,7 @@ namespace I0RLinkSoft
             if (logData != null)
             {
                 long num = this.getStrCount(logData, '\n');
-                if ((this.lineNum + num) > 65000L)
+                if ((this.lineNum + num) > FileDef.MAX_LINE_NUM)
                 {
                     this.fileNum += 1L;
                     this.lineNum = 0L;
