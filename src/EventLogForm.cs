@@ -51,21 +51,21 @@ namespace I0RLinkSoft
             if (SettingData.Instance.IorType == TYPE.I0R500)
             {
                 double amaValue;
-                if (((double.TryParse(this.textBoxIo.Text, out ioValue) && double.TryParse(this.textBoxIor.Text, out iorValue)) && double.TryParse(this.textBoxAmA.Text, out amaValue)))
+                if (double.TryParse(this.textBoxIo.Text, out ioValue) && double.TryParse(this.textBoxIor.Text, out iorValue) && double.TryParse(this.textBoxAmA.Text, out amaValue))
                 {
                     bool amaInRange = true;
                     if (this.comboBoxAmA.SelectedIndex == 0)
                     {
-                        if ((amaValue < 0.0) || (amaValue > 999.99))
+                        if (amaValue < 0.0 || amaValue > 999.99)
                         {
                             amaInRange = false;
                         }
                     }
-                    else if ((amaValue < 0.0) || (amaValue > 500.0))
+                    else if (amaValue < 0.0 || amaValue > 500.0)
                     {
                         amaInRange = false;
                     }
-                    if ((((ioValue >= 0.0) && (ioValue <= 999.99)) && ((iorValue >= 0.0) && (iorValue <= 1155.0))) && amaInRange)
+                    if (ioValue >= 0.0 && ioValue <= 999.99 && iorValue >= 0.0 && iorValue <= 1155.0 && amaInRange)
                     {
                         SettingData.Instance.IoLimit = ioValue;
                         SettingData.Instance.IorLimit = iorValue;
@@ -90,7 +90,7 @@ namespace I0RLinkSoft
             }
             else if (double.TryParse(this.textBoxIo.Text, out ioValue) && double.TryParse(this.textBoxIor.Text, out iorValue))
             {
-                if (((ioValue >= 0.0) && (ioValue <= 999.99)) && ((iorValue >= 0.0) && (iorValue <= 1155.0)))
+                if (ioValue >= 0.0 && ioValue <= 999.99 && iorValue >= 0.0 && iorValue <= 1155.0)
                 {
                     SettingData.Instance.IoLimit = ioValue;
                     SettingData.Instance.IorLimit = iorValue;

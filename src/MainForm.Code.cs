@@ -336,16 +336,12 @@ namespace I0RLinkSoft
         //
         protected override void WndProc(ref System.Windows.Forms.Message m)
         {
-            int d = m.Msg;
-
-            switch (d)
+            switch (m.Msg)
             {
                 //ウインドウの[×]ボタンを直接クリックの時
                 case WINDOWS_DEF.WM_SYSCOMMAND:
                     {
-                        System.IntPtr wParam = m.WParam;
-
-                        int nParam = wParam.ToInt32() & WINDOWS_DEF.SC_MASK;
+                        int nParam = m.WParam.ToInt32() & WINDOWS_DEF.SC_MASK;
                         if (nParam == WINDOWS_DEF.SC_CLOSE)
                         {
                             endApplication();
@@ -369,7 +365,6 @@ namespace I0RLinkSoft
             try
             {
                 int rcount = port.Read(buf, 0, 1024);
-                String tempData = Encoding.GetEncoding("Shift_JIS").GetString(buf, 0, rcount);
                 for (int j = 0; j < rcount; j++)
                 {
                     rcvData[index++] = (char)buf[j];
@@ -641,7 +636,7 @@ namespace I0RLinkSoft
             string tempIoValue;
 
             string unit = isIoHigh ? "A" : "mA"; 
-            tempIoValue = String.Concat(tempIo.ToString("##0.0#"));
+            tempIoValue = tempIo.ToString("##0.0#");
             IoValue.Text = tempIoValue + " " + unit;
 
             //Io値100mA以上はA表示
@@ -703,7 +698,7 @@ namespace I0RLinkSoft
             chart.ChartAreas[0].AxisY.Title = "mA";
 
 // ｲﾝﾊﾞｰﾀ再生ﾓｰﾄﾞ以外はIorを表示する            
-            string tempIorValue = String.Concat(tempIor.ToString("##0.0#"));
+            string tempIorValue = tempIor.ToString("##0.0#");
             if ((isIorER == false) && (selectFunction != FuncDef.Io))
             {
                 IgrValue.Text = tempIorValue + " mA";
@@ -731,7 +726,7 @@ namespace I0RLinkSoft
                 IgrValue.Text = null;
             }
 
-            string tempVoltValue = String.Concat(tempVoltage.ToString("##0.0#"));
+            string tempVoltValue = tempVoltage.ToString("##0.0#");
             VoltValue.Text = tempVoltValue + " V";
             if ((data[0] >> 1 & 0x01) == 1)
             {
@@ -753,9 +748,7 @@ namespace I0RLinkSoft
             }
 
             //値が確定した時
-            string time;
-            time = null;
-            time = getTimeString();
+            string time = getTimeString();
             if (startTime == null)
             {
                 startTime = time;
@@ -786,8 +779,7 @@ namespace I0RLinkSoft
             time += "\r\n";
             //***************************************************************
 
-            bool recordFlag;
-            recordFlag = true;
+            bool recordFlag = true;
 
             if (SettingData.Instance.IorType == TYPE.I0R100)
             {
@@ -1498,7 +1490,7 @@ namespace I0RLinkSoft
                                     //首切れ行数はrow - 表示可能行
                                     for (int i = 0; i < (row - FileDef.MAX_LINE_NUM); i++)
                                     {
-                                        String tempDataString = sr2.ReadLine();
+                                        sr2.ReadLine();
                                     }
                                 }
 

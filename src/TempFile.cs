@@ -19,7 +19,7 @@ namespace I0RLinkSoft
         public void copy(string fileName, string additionalData)
         {
             string path = fileName;
-            if (this.fileNum == 0L)
+            if (this.fileNum == 0)
             {
                 File.Copy(this.getFileName(), fileName, true);
             }
@@ -91,8 +91,8 @@ namespace I0RLinkSoft
             {
                 File.Delete(str);
             }
-            this.fileNum = 0L;
-            this.lineNum = 0L;
+            this.fileNum = 0;
+            this.lineNum = 0;
         }
 
         ~TempFile()
@@ -101,21 +101,21 @@ namespace I0RLinkSoft
 
         public string getFileName()
         {
-            return (this.path_name + this.file_name + (this.fileNum + 1L));
+            return this.path_name + this.file_name + (this.fileNum + 1);
         }
 
         public string getFileName(int i)
         {
             if (i <= this.fileNum)
             {
-                return (this.path_name + this.file_name + (i + 1));
+                return this.path_name + this.file_name + (i + 1);
             }
             return null;
         }
 
         public int getStrCount(string str, char findChar)
         {
-            return Array.FindAll<char>(str.ToCharArray(), x => x == findChar).Length;
+            return Array.FindAll(str.ToCharArray(), x => x == findChar).Length;
         }
 
         public void open()
@@ -139,8 +139,8 @@ namespace I0RLinkSoft
                 long num = this.getStrCount(logData, '\n');
                 if ((this.lineNum + num) > FileDef.MAX_LINE_NUM)
                 {
-                    this.fileNum += 1L;
-                    this.lineNum = 0L;
+                    this.fileNum += 1;
+                    this.lineNum = 0;
                     this.create();
                 }
                 this.open();
@@ -155,7 +155,7 @@ namespace I0RLinkSoft
             if ((fileName != null) && (logData != null))
             {
                 string str = fileName;
-                if (this.fileNum != 0L)
+                if (this.fileNum != 0)
                 {
                     str = str + this.fileNum;
                 }
