@@ -76,17 +76,17 @@ namespace I0RLinkSoft
             this.progressBar = new ProgressBar();
             base.SuspendLayout();
             this.label.AutoSize = true;
-            this.label.Location = new Point(0x18, 0x13);
+            this.label.Location = new Point(24, 19);
             this.label.Name = "label";
             this.label.Size = new Size(0, 12);
             this.label.TabIndex = 3;
-            this.progressBar.Location = new Point(0x1a, 0x31);
+            this.progressBar.Location = new Point(26, 49);
             this.progressBar.Name = "progressBar";
-            this.progressBar.Size = new Size(0xc7, 0x13);
+            this.progressBar.Size = new Size(199, 19);
             this.progressBar.TabIndex = 2;
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0xf9, 0x57);
+            base.ClientSize = new Size(249, 87);
             base.Controls.Add(this.label);
             base.Controls.Add(this.progressBar);
             base.Icon = (Icon) manager.GetObject("$this.Icon");
@@ -107,7 +107,7 @@ namespace I0RLinkSoft
         public void setSuspendButton(string text)
         {
             this.suspendButton = new Button();
-            this.suspendButton.Size = new Size(0x4b, 0x17);
+            this.suspendButton.Size = new Size(75, 23);
             this.suspendButton.Location = new Point((base.Width - this.suspendButton.Width) / 2, base.Height - 40);
             this.suspendButton.Text = text;
             this.suspendButton.Click += new EventHandler(this.suspendButton_Click);
