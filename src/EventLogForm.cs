@@ -41,7 +41,7 @@ namespace I0RLinkSoft
         private void buttonCancel_Click(object sender, EventArgs e)
         {
             this.Close();
-            base.Dispose();
+            this.Dispose();
         }
 
         private void buttonOk_Click(object sender, EventArgs e)
@@ -76,7 +76,7 @@ namespace I0RLinkSoft
                         SettingData.Instance.bIsmAUnit = (this.comboBoxAmA.SelectedIndex == 0);
                         SettingData.SaveToXmlFile();
                         this.Close();
-                        base.Dispose();
+                        this.Dispose();
                     }
                     else
                     {
@@ -98,7 +98,7 @@ namespace I0RLinkSoft
                     SettingData.Instance.IorLimitValid = this.checkBoxIor.Checked;
                     SettingData.SaveToXmlFile();
                     this.Close();
-                    base.Dispose();
+                    this.Dispose();
                 }
                 else
                 {
@@ -149,7 +149,7 @@ namespace I0RLinkSoft
 
         private void EventLogForm_Load(object sender, EventArgs e)
         {
-            this.Location = new Point(this.mainForm.Location.X + ((this.mainForm.Width - base.Width) / 2), this.mainForm.Location.Y + ((this.mainForm.Height - base.Height) / 2));
+            this.Location = new Point(this.mainForm.Location.X + ((this.mainForm.Width - this.Width) / 2), this.mainForm.Location.Y + ((this.mainForm.Height - this.Height) / 2));
             this.checkBoxIo.Checked = SettingData.Instance.IoLimitValid;
             this.textBoxIo.Enabled = this.checkBoxIo.Checked;
             this.checkBoxIor.Checked = SettingData.Instance.IorLimitValid;
@@ -167,7 +167,7 @@ namespace I0RLinkSoft
                 this.label8.Location = new Point(this.label8.Location.X, this.label8.Location.Y - 33);
                 this.buttonOk.Location = new Point(this.buttonOk.Location.X, this.buttonOk.Location.Y - 33);
                 this.buttonCancel.Location = new Point(this.buttonCancel.Location.X, this.buttonCancel.Location.Y - 33);
-                base.Size = new Size(base.Width, base.Height - 33);
+                this.Size = new Size(this.Width, this.Height - 33);
             }
             else
             {
@@ -211,7 +211,7 @@ namespace I0RLinkSoft
             this.textBoxAmA = new TextBox();
             this.label12 = new Label();
             this.comboBoxAmA = new ComboBox();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.buttonCancel.Location = new Point(170, 171);
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.Size = new Size(75, 23);
@@ -345,36 +345,36 @@ namespace I0RLinkSoft
             this.comboBoxAmA.Size = new Size(40, 20);
             this.comboBoxAmA.TabIndex = 60;
             this.comboBoxAmA.SelectedIndexChanged += new EventHandler(this.comboBoxAmA_SelectedIndexChanged);
-            base.AutoScaleDimensions = new SizeF(6f, 12f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(255, 206);
-            base.Controls.Add(this.comboBoxAmA);
-            base.Controls.Add(this.mAAlabel);
-            base.Controls.Add(this.checkBoxAmA);
-            base.Controls.Add(this.textBoxAmA);
-            base.Controls.Add(this.label12);
-            base.Controls.Add(this.label10);
-            base.Controls.Add(this.label9);
-            base.Controls.Add(this.label8);
-            base.Controls.Add(this.label7);
-            base.Controls.Add(this.label6);
-            base.Controls.Add(this.checkBoxIor);
-            base.Controls.Add(this.checkBoxIo);
-            base.Controls.Add(this.label5);
-            base.Controls.Add(this.label4);
-            base.Controls.Add(this.textBoxIor);
-            base.Controls.Add(this.textBoxIo);
-            base.Controls.Add(this.label3);
-            base.Controls.Add(this.label2);
-            base.Controls.Add(this.label1);
-            base.Controls.Add(this.buttonCancel);
-            base.Controls.Add(this.buttonOk);
-            base.Icon = (Icon) manager.GetObject("$this.Icon");
-            base.Name = "EventLogForm";
+            this.AutoScaleDimensions = new SizeF(6f, 12f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(255, 206);
+            this.Controls.Add(this.comboBoxAmA);
+            this.Controls.Add(this.mAAlabel);
+            this.Controls.Add(this.checkBoxAmA);
+            this.Controls.Add(this.textBoxAmA);
+            this.Controls.Add(this.label12);
+            this.Controls.Add(this.label10);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.label8);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.checkBoxIor);
+            this.Controls.Add(this.checkBoxIo);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.textBoxIor);
+            this.Controls.Add(this.textBoxIo);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.buttonCancel);
+            this.Controls.Add(this.buttonOk);
+            this.Icon = (Icon) manager.GetObject("$this.Icon");
+            this.Name = "EventLogForm";
             this.Text = "イベント記録";
-            base.Load += new EventHandler(this.EventLogForm_Load);
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.Load += new EventHandler(this.EventLogForm_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

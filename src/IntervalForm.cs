@@ -26,7 +26,7 @@ namespace I0RLinkSoft
         private void buttonCancel_Click(object sender, EventArgs e)
         {
             this.Close();
-            base.Dispose();
+            this.Dispose();
         }
 
         private void buttonOk_Click(object sender, EventArgs e)
@@ -53,7 +53,7 @@ namespace I0RLinkSoft
             SettingData.Instance.IntervalIndex = intervalIndex;
             SettingData.SaveToXmlFile();
             this.Close();
-            base.Dispose();
+            this.Dispose();
         }
 
         private void radioButton_CheckedChanged(object sender, EventArgs e)
@@ -72,7 +72,7 @@ namespace I0RLinkSoft
 
         private void IntervalForm_Load(object sender, EventArgs e)
         {
-            this.Location = new Point(this.mainForm.Location.X + ((this.mainForm.Width - base.Width) / 2), this.mainForm.Location.Y + ((this.mainForm.Height - base.Height) / 2));
+            this.Location = new Point(this.mainForm.Location.X + ((this.mainForm.Width - this.Width) / 2), this.mainForm.Location.Y + ((this.mainForm.Height - this.Height) / 2));
             switch (SettingData.Instance.IntervalIndex)
             {
                 case TimeSelect.SECOND:
@@ -98,7 +98,7 @@ namespace I0RLinkSoft
             this.radioButtonMinute = new RadioButton();
             this.textBoxValue = new TextBox();
             this.label1 = new Label();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.buttonCancel.Location = new Point(135, 107);
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.Size = new Size(75, 23);
@@ -148,21 +148,21 @@ namespace I0RLinkSoft
             this.label1.Size = new Size(49, 12);
             this.label1.TabIndex = 4;
             this.label1.Text = "(1～59)";
-            base.AutoScaleDimensions = new SizeF(6f, 12f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(255, 148);
-            base.Controls.Add(this.label1);
-            base.Controls.Add(this.textBoxValue);
-            base.Controls.Add(this.radioButtonMinute);
-            base.Controls.Add(this.radioButtonSecond);
-            base.Controls.Add(this.radioButtonFast);
-            base.Controls.Add(this.buttonCancel);
-            base.Controls.Add(this.buttonOk);
-            base.Name = "IntervalForm";
+            this.AutoScaleDimensions = new SizeF(6f, 12f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(255, 148);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.textBoxValue);
+            this.Controls.Add(this.radioButtonMinute);
+            this.Controls.Add(this.radioButtonSecond);
+            this.Controls.Add(this.radioButtonFast);
+            this.Controls.Add(this.buttonCancel);
+            this.Controls.Add(this.buttonOk);
+            this.Name = "IntervalForm";
             this.Text = "取込間隔";
-            base.Load += new EventHandler(this.IntervalForm_Load);
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.Load += new EventHandler(this.IntervalForm_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

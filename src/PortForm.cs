@@ -24,7 +24,7 @@ namespace I0RLinkSoft
         private void buttonCancel_Click(object sender, EventArgs e)
         {
             this.Close();
-            base.Dispose();
+            this.Dispose();
         }
 
         private void buttonOk_Click(object sender, EventArgs e)
@@ -39,7 +39,7 @@ namespace I0RLinkSoft
             SettingData.SaveToXmlFile();
             this.mainForm.ComportName = portName;
             this.Close();
-            base.Dispose();
+            this.Dispose();
         }
 
         protected override void Dispose(bool disposing)
@@ -53,7 +53,7 @@ namespace I0RLinkSoft
 
         private void PortForm_Load(object sender, EventArgs e)
         {
-            this.Location = new Point(this.mainForm.Location.X + ((this.mainForm.Width - base.Width) / 2), this.mainForm.Location.Y + ((this.mainForm.Height - base.Height) / 2));
+            this.Location = new Point(this.mainForm.Location.X + ((this.mainForm.Width - this.Width) / 2), this.mainForm.Location.Y + ((this.mainForm.Height - this.Height) / 2));
             this.comboBoxPort.Items.AddRange(SerialPort.GetPortNames());
             this.comboBoxPort.Text = SettingData.Instance.ComName;
         }
@@ -64,7 +64,7 @@ namespace I0RLinkSoft
             this.buttonOk = new Button();
             this.label1 = new Label();
             this.comboBoxPort = new ComboBox();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.buttonCancel.Location = new Point(135, 65);
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.Size = new Size(75, 23);
@@ -90,18 +90,18 @@ namespace I0RLinkSoft
             this.comboBoxPort.Name = "comboBoxPort";
             this.comboBoxPort.Size = new Size(121, 20);
             this.comboBoxPort.TabIndex = 1;
-            base.AutoScaleDimensions = new SizeF(6f, 12f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(255, 106);
-            base.Controls.Add(this.comboBoxPort);
-            base.Controls.Add(this.label1);
-            base.Controls.Add(this.buttonCancel);
-            base.Controls.Add(this.buttonOk);
-            base.Name = "PortForm";
+            this.AutoScaleDimensions = new SizeF(6f, 12f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(255, 106);
+            this.Controls.Add(this.comboBoxPort);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.buttonCancel);
+            this.Controls.Add(this.buttonOk);
+            this.Name = "PortForm";
             this.Text = "ポート選択";
-            base.Load += new EventHandler(this.PortForm_Load);
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.Load += new EventHandler(this.PortForm_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

@@ -20,12 +20,12 @@ namespace I0RLinkSoft
             this.mainForm = frm;
             this.text = str;
             this.InitializeComponent();
-            IntPtr ptr = DllApi.GetSystemMenu(base.Handle, 0);
+            IntPtr ptr = DllApi.GetSystemMenu(this.Handle, 0);
             DllApi.RemoveMenu(ptr, WINDOWS_DEF.SC_CLOSE, WINDOWS_DEF.MF_BYCOMMAND);
         }
         private void ProgressForm_Load(object sender, EventArgs e)
         {
-            this.Location = new Point(this.mainForm.Location.X + ((this.mainForm.Width - base.Width) / 2), this.mainForm.Location.Y + ((this.mainForm.Height - base.Height) / 2));
+            this.Location = new Point(this.mainForm.Location.X + ((this.mainForm.Width - this.Width) / 2), this.mainForm.Location.Y + ((this.mainForm.Height - this.Height) / 2));
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -48,15 +48,15 @@ namespace I0RLinkSoft
             Label label = new Label();
             label.AutoSize = true;
             label.Text = text;
-            base.Controls.Add(label);
+            this.Controls.Add(label);
             label.Location = new Point(this.label.Location.X, this.label.Location.Y);
-            base.Height += label.Height + 6;
+            this.Height += label.Height + 6;
             this.label.Location = new Point(this.label.Location.X, (this.label.Location.Y + this.label.Size.Height) + 6);
-            base.Width = label.Size.Width + 40;
+            this.Width = label.Size.Width + 40;
             label.Location = new Point(20, label.Location.Y);
-            this.label.Location = new Point((base.Width - this.label.Width) / 2, this.label.Location.Y);
-            this.progressBar.Width = base.Width - 40;
-            int x = (base.ClientSize.Width - this.progressBar.Width) / 2;
+            this.label.Location = new Point((this.Width - this.label.Width) / 2, this.label.Location.Y);
+            this.progressBar.Width = this.Width - 40;
+            int x = (this.ClientSize.Width - this.progressBar.Width) / 2;
             this.progressBar.Location = new Point(x, this.progressBar.Location.Y + (label.Height + 6));
         }
 
@@ -74,7 +74,7 @@ namespace I0RLinkSoft
             ComponentResourceManager manager = new ComponentResourceManager(typeof(ProgressForm));
             this.label = new Label();
             this.progressBar = new ProgressBar();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.label.AutoSize = true;
             this.label.Location = new Point(24, 19);
             this.label.Name = "label";
@@ -84,17 +84,17 @@ namespace I0RLinkSoft
             this.progressBar.Name = "progressBar";
             this.progressBar.Size = new Size(199, 19);
             this.progressBar.TabIndex = 2;
-            base.AutoScaleDimensions = new SizeF(6f, 12f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(249, 87);
-            base.Controls.Add(this.label);
-            base.Controls.Add(this.progressBar);
-            base.Icon = (Icon) manager.GetObject("$this.Icon");
-            base.Name = "ProgressForm";
+            this.AutoScaleDimensions = new SizeF(6f, 12f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(249, 87);
+            this.Controls.Add(this.label);
+            this.Controls.Add(this.progressBar);
+            this.Icon = (Icon) manager.GetObject("$this.Icon");
+            this.Name = "ProgressForm";
             this.Text = "ProgressForm";
-            base.Load += new EventHandler(this.ProgressForm_Load);
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.Load += new EventHandler(this.ProgressForm_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
         public int ProgressMaxValue
         {
@@ -108,27 +108,27 @@ namespace I0RLinkSoft
         {
             this.suspendButton = new Button();
             this.suspendButton.Size = new Size(75, 23);
-            this.suspendButton.Location = new Point((base.Width - this.suspendButton.Width) / 2, base.Height - 40);
+            this.suspendButton.Location = new Point((this.Width - this.suspendButton.Width) / 2, this.Height - 40);
             this.suspendButton.Text = text;
             this.suspendButton.Click += new EventHandler(this.suspendButton_Click);
-            base.Size = new Size(base.Width, base.Height + this.suspendButton.Height);
-            base.Controls.Add(this.suspendButton);
-            base.Refresh();
+            this.Size = new Size(this.Width, this.Height + this.suspendButton.Height);
+            this.Controls.Add(this.suspendButton);
+            this.Refresh();
         }
 
         public void setText(string text)
         {
             int width = this.label.Width;
             this.label.Text = text;
-            if ((this.label.Width + 20) > base.Width)
+            if ((this.label.Width + 20) > this.Width)
             {
-                base.Width = this.label.Width + 20;
+                this.Width = this.label.Width + 20;
             }
             if (width != this.label.Width)
             {
-                this.label.Location = new Point((base.Width - this.label.Width) / 2, this.label.Location.Y);
+                this.label.Location = new Point((this.Width - this.label.Width) / 2, this.label.Location.Y);
             }
-            base.Refresh();
+            this.Refresh();
         }
     }
 

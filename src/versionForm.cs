@@ -22,7 +22,7 @@ namespace I0RLinkSoft
         private void buttonOk_Click(object sender, EventArgs e)
         {
             this.Close();
-            base.Dispose();
+            this.Dispose();
         }
 
         protected override void Dispose(bool disposing)
@@ -36,7 +36,7 @@ namespace I0RLinkSoft
 
         private void versionForm_Load(object sender, EventArgs e)
         {
-            this.Location = new Point(this.mainForm.Location.X + ((this.mainForm.Width - base.Width) / 2), this.mainForm.Location.Y + ((this.mainForm.Height - base.Height) / 2));
+            this.Location = new Point(this.mainForm.Location.X + ((this.mainForm.Width - this.Width) / 2), this.mainForm.Location.Y + ((this.mainForm.Height - this.Height) / 2));
             this.labelName.Text = APP.NAME;
             this.labelVersion.Text = "バージョン " + APP.VERSION;
         }
@@ -46,7 +46,7 @@ namespace I0RLinkSoft
             this.buttonOk = new Button();
             this.labelName = new Label();
             this.labelVersion = new Label();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.buttonOk.Location = new Point(90, 75);
             this.buttonOk.Name = "buttonOk";
             this.buttonOk.Size = new Size(75, 23);
@@ -65,17 +65,17 @@ namespace I0RLinkSoft
             this.labelVersion.Name = "labelVersion";
             this.labelVersion.Size = new Size(75, 12);
             this.labelVersion.TabIndex = 2;
-            base.AutoScaleDimensions = new SizeF(6f, 12f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(255, 110);
-            base.Controls.Add(this.labelVersion);
-            base.Controls.Add(this.labelName);
-            base.Controls.Add(this.buttonOk);
-            base.Name = "versionForm";
+            this.AutoScaleDimensions = new SizeF(6f, 12f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(255, 110);
+            this.Controls.Add(this.labelVersion);
+            this.Controls.Add(this.labelName);
+            this.Controls.Add(this.buttonOk);
+            this.Name = "versionForm";
             this.Text = "バージョン情報";
-            base.Load += new EventHandler(this.versionForm_Load);
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.Load += new EventHandler(this.versionForm_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }
